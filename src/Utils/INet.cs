@@ -1,0 +1,7 @@
+namespace CALVOTRO.Utils {
+    internal class INet {
+        public static bool bIsConnectedToInternet( ) {
+            return true;
+        }
+    }
+}
