@@ -33,8 +33,8 @@ namespace CALVOTRO
             string sArtikelInformatieTooltip = LangResource.sGetText("Alg_ArtikelInformatieTooltip");
             string sArtikelInformatieDescription = LangResource.sGetText("Alg_ArtikelInformatieLongDescription");
 
-            string sBestellijstGenererenTooltip = LangResource.sGetText("Alg_BestelLijstGenererenTooltip");
-            string sBestellijstGenererenDescription = LangResource.sGetText("Alg_BestelLijstGenererenLongDescription");
+            string sBestellijstGenererenTooltip = LangResource.sGetText("Alg_BestellijstGenererenTooltip");
+            string sBestellijstGenererenDescription = LangResource.sGetText("Alg_BestellijstGenererenLongDescription");
 
             string sAppToolDescription = LangResource.sGetText("Alg_AppToolDescription");
 

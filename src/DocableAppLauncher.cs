@@ -51,12 +51,12 @@ namespace CALVOTRO
             // The first argument is the command's full type name, used as the item's identifier.
             DockableMenuItem SelectieMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Selectie).FullName, sSelectieMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Selectie).FullName);
 
-            DockableMenuItem ArtikelInformatieMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.ArtikelInformatie).FullName, sSelectieMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Selectie).FullName);
+            DockableMenuItem ArtikelInformatieMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.ArtikelInformatie).FullName, sArtikelInformatieMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.ArtikelInformatie).FullName);
 
-            DockableMenuItem BestellijstGenererenMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.ArtikelInformatie).FullName, sSelectieMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Selectie).FullName);
-            DockableMenuItem UpdaterMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Updater).FullName, sUpdaterMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Selectie).FullName);
-            DockableMenuItem LoginMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Login).FullName, sLoginMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Selectie).FullName);
-            DockableMenuItem AboutMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Over).FullName, sAboutMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Selectie).FullName);
+            DockableMenuItem BestellijstGenererenMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.BestellijstGenereren).FullName, sBestellijstGenererenMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.BestellijstGenereren).FullName);
+            DockableMenuItem UpdaterMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Updater).FullName, sUpdaterMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Updater).FullName);
+            DockableMenuItem LoginMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Login).FullName, sLoginMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Login).FullName);
+            DockableMenuItem AboutMenu = new DockableMenuItem(typeof(CALVOTRO.Commands.Over).FullName, sAboutMenuText, sAssemblyFile_Location, typeof(CALVOTRO.Commands.Over).FullName);
 
             DocableMenuGroup MyGroup = new DocableMenuGroup();
 
@@ -66,6 +66,8 @@ namespace CALVOTRO
 
             // Items are added to the group in this order.
             MyGroup.MenuItems.Add(SelectieMenu);
+            MyGroup.MenuItems.Add(ArtikelInformatieMenu);
+            MyGroup.MenuItems.Add(BestellijstGenererenMenu);
             MyGroup.MenuItems.Add(UpdaterMenu);
             MyGroup.MenuItems.Add(LoginMenu);
             MyGroup.MenuItems.Add(AboutMenu);

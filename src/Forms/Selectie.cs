@@ -842,7 +842,7 @@ namespace CALVOTRO.Forms
           {
             // These rows had a GTIN, but the lookup returned no article number, so no price
             // request can be made for them.
-            vMarkRow(row, COLOR_ERROR, "Error: " + LangResource.sGetText("Selectie_NogGeenTUArtNr"));
+            vMarkRow(row, COLOR_ERROR, "Error: " + LangResource.sGetText("Selectie_NogGeenTU"));
           }
         }
       }

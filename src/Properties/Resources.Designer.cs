@@ -100,7 +100,7 @@ namespace CALVOTRO.Properties {
         /// <summary>
         ///   Zoekt een lokaal aanpassingsresourcebeeld dat gelijk is aan het geselecteerde formaat.
         /// </summary>
-        public static global::System.Drawing.Bitmap _00_QuateNex_180x34 {
+        public static global::System.Drawing.Bitmap _00_TU_Logo_180x34 {
             get {
                 object obj = ResourceManager.GetObject("_00_QuateNex_180x34", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));

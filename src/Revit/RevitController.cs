@@ -5,7 +5,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using CALVOTRO.Languages;
 using CALVOTRO.Models;
-using CALVOTRO.Models.WorkOnParameters;
 using CALVOTRO.WebServices;
 using CALVOTRO.Utils;
 using VCExtensibleStorageExtension.ElementExtensions;

@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Installs what the build and the tests need, builds the solution and runs the tests under Mono and Xvfb.
+set -eu
+cd "$(dirname "$0")/.."
+source scripts/setup.sh
+dotnet build EVRALIO-BIM.slnx -nologo -v quiet
+MONO_IOMAP=all xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/EVRALIO-BIM.Tests/bin/Debug/EVRALIO-BIM.Tests.dll "$@"
