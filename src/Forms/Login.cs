@@ -176,8 +176,8 @@ namespace CALVOTRO.Forms
 
 
         /// <summary>
-        /// Only the buttons ITXButSelectie and ITXButUpdater, inside the pulldown TUDropdown on the
-        /// ribbon panel TUPanel, are switched. If the panel or pulldown is not found, nothing
+        /// Only the buttons DALDANEXButSelectie and DALDANEXButUpdater, inside the pulldown TUDropdown
+        /// on the ribbon panel that CreateMenu names 387C1B8F-295F-4E77-8991-2843E90EC2DB, are switched. If the panel or pulldown is not found, nothing
         /// changes and no error is raised.
         /// </summary>
         private void vSetStateMenuItems(bool bActive)
@@ -185,7 +185,7 @@ namespace CALVOTRO.Forms
 
             foreach (Autodesk.Revit.UI.RibbonPanel m_RibbonPanel in this._oApp.GetRibbonPanels())
             {
-                if (m_RibbonPanel.Name == "TUPanel")
+                if (m_RibbonPanel.Name == "387C1B8F-295F-4E77-8991-2843E90EC2DB")
                 {
                     foreach (Autodesk.Revit.UI.RibbonItem m_RibbonItem in m_RibbonPanel.GetItems())
                     {
@@ -195,7 +195,7 @@ namespace CALVOTRO.Forms
                             // the casts here throw InvalidCastException.
                             foreach (Autodesk.Revit.UI.PushButton m_RibbonButton in ((Autodesk.Revit.UI.PulldownButton)m_RibbonItem).GetItems())
                             {
-                                if (m_RibbonButton.Name == "ITXButSelectie" || m_RibbonButton.Name == "ITXButUpdater")
+                                if (m_RibbonButton.Name == "DALDANEXButSelectie" || m_RibbonButton.Name == "DALDANEXButUpdater")
                                 {
                                     m_RibbonButton.Enabled = bActive;
                                 }
@@ -205,7 +205,7 @@ namespace CALVOTRO.Forms
                             break;
                         }
                     };
-                    // Only the first panel named TUPanel is handled.
+                    // Only the first panel with that name is handled.
                     break;
                 }
             }

@@ -14,7 +14,7 @@ namespace CALVOTRO.Models
         /// Built from the assembly's CodeBase, so the XML file has to sit beside the add-in
         /// assembly.
         /// </summary>
-        private static string ParameterGroupingFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\ParameterGrouping.xml";
+        private static string ParameterGroupingFile = Revit.RevitController.sAssemblyDirectory + "\\ParameterGrouping.xml";
         private static XmlDocument XmlDocument = null;
 
         /// <summary>
