@@ -4,5 +4,6 @@ set -eu
 cd "$(dirname "$0")/.."
 source scripts/setup.sh
 dotnet build EVRALIO-BIM.slnx -nologo -v quiet
-MONO_IOMAP=all xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+# The tests log in and out: they keep their own registry (Mono keeps it under $HOME), not the user's.
+HOME=$(mktemp -d) MONO_IOMAP=all xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/EVRALIO-BIM.Tests/bin/Debug/EVRALIO-BIM.Tests.dll "$@"

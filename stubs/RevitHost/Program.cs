@@ -27,7 +27,14 @@ namespace RevitHost
                 return 2;
             }
             XElement oManifest = XElement.Load(asArgs[0]).Element("AddIn");
-            Assembly oAddIn = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(asArgs[0])), (string)oManifest.Element("Assembly")));
+            string sAddInFolder = Path.GetDirectoryName(Path.GetFullPath(asArgs[0]));
+            // As Revit does, the add-in's own folder is searched for the assemblies it needs.
+            AppDomain.CurrentDomain.AssemblyResolve += (o, e) =>
+            {
+                string sFile = Path.Combine(sAddInFolder, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(sFile) ? Assembly.LoadFrom(sFile) : null;
+            };
+            Assembly oAddIn = Assembly.LoadFrom(Path.Combine(sAddInFolder, (string)oManifest.Element("Assembly")));
             XElement oModel = XElement.Load(asArgs[1]);
             var oApp = new Autodesk.Revit.ApplicationServices.Application((string)oModel.Attribute("version") ?? "2024") { ActiveDocument = Document.oFromXml(oModel) };
             var oUiControlled = new UIControlledApplication(oApp);
