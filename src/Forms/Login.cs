@@ -177,8 +177,8 @@ namespace CALVOTRO.Forms
 
         /// <summary>
         /// Only the buttons DALDANEXButSelectie and DALDANEXButUpdater, inside the pulldown TUDropdown
-        /// on the ribbon panel that CreateMenu names 387C1B8F-295F-4E77-8991-2843E90EC2DB, are switched. If the panel or pulldown is not found, nothing
-        /// changes and no error is raised.
+        /// on the ribbon panel that CreateMenu names 387C1B8F-295F-4E77-8991-2843E90EC2DB, are
+        /// switched. If the panel or pulldown is not found, nothing changes and no error is raised.
         /// </summary>
         private void vSetStateMenuItems(bool bActive)
         {

@@ -27,12 +27,20 @@ namespace CALVOTRO.Tests
         public void J2_LogInStoresCredentialsPrefillsNextLoginAndLogOutClears()
         {
             UserCredentials.vClearLoginCredentials();
+            var oUiApp = Revit.oOpen(EmptyModel);
+            // The ribbon as CreateMenu names it, with its data buttons locked (CreateMenu itself needs WPF).
+            var oPulldown = (Autodesk.Revit.UI.PulldownButton)new Autodesk.Revit.UI.UIControlledApplication(oUiApp.Application)
+                .CreateRibbonPanel("387C1B8F-295F-4E77-8991-2843E90EC2DB").AddItem(new Autodesk.Revit.UI.PulldownButtonData("TUDropdown", "EVRALIO-BIM"));
+            foreach (string sButton in new[] { "DALDANEXButSelectie", "DALDANEXButUpdater" })
+            {
+                oPulldown.AddPushButton(new Autodesk.Revit.UI.PushButtonData(sButton, sButton, "EVRALIO-BIM.dll", sButton)).Enabled = false;
+            }
             using (var oDialogs = oLogInWith(Revit.KlantNr, Revit.Gebruiker, Revit.Wachtwoord))
             {
-                Commands.Login oCommand = new Commands.Login();
-                Revit.eRun(oCommand, Revit.oOpen(EmptyModel));
+                Revit.eRun(new Commands.Login(), oUiApp);
                 Assert.Equal(new[] { LangResource.sGetText("Login_UBentIngelogd") }, oDialogs.Messages);
             }
+            Assert.All(oPulldown.GetItems(), b => Assert.True(b.Enabled));
             Assert.Equal(Revit.KlantNr, UserCredentials.sGetKlantnummer());
             Assert.NotEqual(Revit.Wachtwoord, UserCredentials.sGetRegistryValue("Wachtwoord"));
 
