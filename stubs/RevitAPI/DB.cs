@@ -1,6 +1,6 @@
 // Stand-in for the Revit API (Autodesk.Revit.DB): elements, parameters, filters, shared parameters,
 // bindings, schedules and transactions over an in-memory document. Only the members the add-in calls,
-// plus the few a host needs to load and save a model (Document.oLoad, Document.vSave).
+// plus the few a host needs to load and save a model (Document.oFromXml, Document.oToXml).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -392,8 +392,6 @@ namespace Autodesk.Revit.DB
             _eStatus = TransactionStatus.RolledBack;
             return _eStatus;
         }
-
-        public bool HasStarted() { return _eStatus == TransactionStatus.Started; }
 
         public void Dispose()
         {

@@ -1,5 +1,6 @@
 // Stand-in for the Revit API's Document and schedules (Autodesk.Revit.DB). A document is read from and
-// written to a model file (XML, described in the README); the same form serves as a transaction's copy.
+// written as a model file (XML, described in the README) with oFromXml and oToXml; the same form serves as a
+// transaction's copy.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,10 +30,6 @@ namespace Autodesk.Revit.DB
             oElement.Document = this;
             _oElements.Add(oElement);
         }
-
-        public static Document oLoad(string sPath) { return oFromXml(XElement.Load(sPath)); }
-
-        public void vSave(string sPath) { oToXml().Save(sPath); }
 
         public static Document oFromXml(XElement oModel)
         {

@@ -213,10 +213,9 @@ namespace Autodesk.Revit.UI
 
     public abstract class RibbonItem
     {
-        protected RibbonItem(RibbonItemData oData) { Name = oData.Name; ItemText = oData.Text; ToolTip = oData.ToolTip; HelpPath = oData.ContextualHelp?.HelpPath; }
+        protected RibbonItem(RibbonItemData oData) { Name = oData.Name; ItemText = oData.Text; HelpPath = oData.ContextualHelp?.HelpPath; }
         public string Name { get; }
         public string ItemText { get; }
-        public string ToolTip { get; }
         public bool Enabled { get; set; } = true;
         /// <summary>Stand-in only: the URL of the contextual help, for a host to show.</summary>
         public string HelpPath { get; }
@@ -224,9 +223,8 @@ namespace Autodesk.Revit.UI
 
     public class PushButton : RibbonItem
     {
-        internal PushButton(PushButtonData oData) : base(oData) { ClassName = oData.ClassName; AssemblyName = oData.AssemblyName; }
+        internal PushButton(PushButtonData oData) : base(oData) { ClassName = oData.ClassName; }
         public string ClassName { get; }
-        public string AssemblyName { get; }
     }
 
     public class PulldownButton : RibbonItem

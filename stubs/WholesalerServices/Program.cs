@@ -35,15 +35,13 @@ namespace WholesalerServices
         }
 
         /// <summary>Starts listening on localhost:iPort and answers in the background.</summary>
-        public static Program Start(int iPort, string sDataFolder)
+        private static Program Start(int iPort, string sDataFolder)
         {
             Program oServer = new Program(iPort, sDataFolder);
             oServer._oListener.Start();
             oServer._oListener.BeginGetContext(oServer.vOnRequest, null);
             return oServer;
         }
-
-        public void Stop() { _oListener.Close(); }
 
         private Program(int iPort, string sDataFolder)
         {

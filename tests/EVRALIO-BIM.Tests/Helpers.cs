@@ -79,8 +79,6 @@ namespace CALVOTRO.Tests
             _oTimer.Start();
         }
 
-        public int iStepsLeft { get { return _oSteps.Count; } }
-
         public static T oForm<T>() where T : Form { return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible); }
 
         public static T oControl<T>(Form oForm, string sName) where T : Control { return (T)oForm.Controls.Find(sName, true).Single(); }
