@@ -76,8 +76,9 @@ namespace WholesalerServices
             else if (sPath == "/services/GetEtimProductService" || sPath == "/services/GetStockAndPrice")
             {
                 XElement oRequest = XElement.Load(oContext.Request.InputStream);
-                if (oCustomer(sValue(oRequest, "LoginID"), sValue(oRequest, "Account"), sValue(oRequest, "Password")) == null) { vReply(oContext, 401, "text/plain", "Unauthorized"); return; }
-                vReply(oContext, 200, "text/xml", sPath.EndsWith("Service") ? sGetEtimProduct(oRequest) : sGetStockAndPrice(oRequest));
+                XElement oCustomer = this.oCustomer(sValue(oRequest, "LoginID"), sValue(oRequest, "Account"), sValue(oRequest, "Password"));
+                if (oCustomer == null) { vReply(oContext, 401, "text/plain", "Unauthorized"); return; }
+                vReply(oContext, 200, "text/xml", sPath.EndsWith("Service") ? sGetEtimProduct(oRequest) : sGetStockAndPrice(oRequest, oCustomer));
             }
             else if (sPath == "/shop" || sPath == "/getbasket")
             {
@@ -146,10 +147,9 @@ namespace WholesalerServices
         }
 
         /// <summary>Price from the catalogue; availability computed from the quantity asked and the stock.</summary>
-        private string sGetStockAndPrice(XElement oRequest)
+        private string sGetStockAndPrice(XElement oRequest, XElement oCustomer)
         {
             XNamespace r = "Renriza.NL.WebServices", a = "http://schemas.datacontract.org/2004/07/Renriza.NL.WebServices.GetStockAndPrice", b = "Renriza.NL.WebServices.GetStockAndPrice";
-            XElement oCustomer = this.oCustomer(sValue(oRequest, "LoginID"), sValue(oRequest, "Account"), sValue(oRequest, "Password"));
             XElement oLines = new XElement(r + "Lines", new XAttribute(XNamespace.Xmlns + "a", a));
             foreach (XElement oLine in oRequest.Descendants().Where(e => e.Name.LocalName == "StockAndPriceForItemsRequestLine"))
             {

@@ -41,6 +41,9 @@ namespace CALVOTRO.Tests
     {
         public const string KlantNr = "100200", Gebruiker = "jansen", Wachtwoord = "Voorbeeld1";
 
+        /// <summary>examples/model.xml, copied beside the tests.</summary>
+        public static readonly string ExampleModel = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "model.xml"));
+
         /// <summary>An application with the model (model file format, see README) as its active document.</summary>
         public static UIApplication oOpen(string sModelXml, string sVersion = "2024")
         {

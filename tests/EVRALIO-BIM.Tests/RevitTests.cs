@@ -18,7 +18,7 @@ namespace CALVOTRO.Tests
         /// <summary>The example model with the add-in's shared parameter file switched on, as Selectie does.</summary>
         private static UIApplication oOpenExample()
         {
-            UIApplication oUiApp = Revit.oOpen(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "model.xml")));
+            UIApplication oUiApp = Revit.oOpen(Revit.ExampleModel);
             new RevitSharedParameterFile(oUiApp).vSetTU();
             return oUiApp;
         }

@@ -15,7 +15,6 @@ namespace CALVOTRO.Tests
     [Collection("EVRALIO")]
     public class SelectieTests
     {
-        private static readonly string ExampleModel = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "model.xml"));
 
         /// <summary>Selects every row of the Alles tab and presses the button.</summary>
         private static Func<Dialogs, bool> oPressOnAllRows(string sButton)
@@ -49,7 +48,7 @@ namespace CALVOTRO.Tests
         public void J4_SelectieLinksArticleDataPriceAndStockAndVoltooienKeepsIt()
         {
             Revit.vLogIn();
-            UIApplication oUiApp = Revit.oOpen(ExampleModel);
+            UIApplication oUiApp = Revit.oOpen(Revit.ExampleModel);
             Dictionary<string, string> oAfterArticles = null, oAfterPrices = null;
             Result eResult;
             using (var oDialogs = new Dialogs(oPressOnAllRows("oButArtGegevens"), d => d.bCloseMessage(),
@@ -104,7 +103,7 @@ namespace CALVOTRO.Tests
                 return true;
             }))
             {
-                Assert.Equal(Result.Failed, Revit.eRun(new Commands.Updater(), Revit.oOpen(ExampleModel)));
+                Assert.Equal(Result.Failed, Revit.eRun(new Commands.Updater(), Revit.oOpen(Revit.ExampleModel)));
             }
             Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, asRows);
             Assert.Equal(new[] { "Alles (6)", "Elektra (2)", "Sanitair (3)", "Werktuigbouw (1)" }, asTabs);
@@ -118,7 +117,7 @@ namespace CALVOTRO.Tests
             {
                 using (var oDialogs = new Dialogs(d => d.bCloseMessage()))
                 {
-                    Assert.Equal(Result.Failed, Revit.eRun(oCommand, Revit.oOpen(ExampleModel)));
+                    Assert.Equal(Result.Failed, Revit.eRun(oCommand, Revit.oOpen(Revit.ExampleModel)));
                     Assert.Equal(new[] { LangResource.sGetText("Alg_NietIngelogd") }, oDialogs.Messages);
                 }
             }
@@ -128,7 +127,7 @@ namespace CALVOTRO.Tests
         public void AnnulerenRollsBackEverythingTheDialogWrote()
         {
             Revit.vLogIn();
-            UIApplication oUiApp = Revit.oOpen(ExampleModel);
+            UIApplication oUiApp = Revit.oOpen(Revit.ExampleModel);
             string sBefore = oUiApp.ActiveUIDocument.Document.oToXml().ToString();
             using (new Dialogs(oPressOnAllRows("oButArtGegevens"), d => d.bCloseMessage(), oPress("oButAnnuleren")))
             {
