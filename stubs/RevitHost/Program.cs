@@ -21,6 +21,9 @@ namespace RevitHost
         [STAThread]
         public static int Main(string[] asArgs)
         {
+            // Mono completes a web request through the starting thread's SynchronizationContext; the add-in
+            // waits for it on the UI thread, so WinForms' context there would stall it (Revit has none of this).
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             if (asArgs.Length < 3)
             {
                 Console.Error.WriteLine("Usage: RevitHost.exe <manifest.addin> <model.xml> <output.xml> [command ...]");

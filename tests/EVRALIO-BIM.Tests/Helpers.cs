@@ -18,9 +18,9 @@ namespace CALVOTRO.Tests
 
         public ServicesFixture()
         {
-            // The add-in waits for its web requests on the UI thread, itself a pool thread here: leave
-            // the pool enough threads to complete them.
-            System.Threading.ThreadPool.SetMinThreads(16, 16);
+            // Mono completes a web request through the starting thread's SynchronizationContext; the add-in
+            // waits for it on the UI thread, so WinForms' context there would stall it (Revit has none of this).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             string sFolder = AppDomain.CurrentDomain.BaseDirectory;
             _oServer = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
                 "\"" + Path.Combine(sFolder, "WholesalerServices.exe") + "\" 8780 \"" + Path.Combine(sFolder, "data") + "\"") { UseShellExecute = false });
