@@ -50,7 +50,7 @@ namespace CALVOTRO.Commands
                 catch
                 {
                     // Any exception from the dialog ends as Failed, with no message to the user.
-                    trans.RollBack();
+                    if (trans.HasStarted()) { trans.RollBack(); }
                 }
             }
             return Result.Failed;

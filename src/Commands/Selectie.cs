@@ -87,8 +87,9 @@ namespace CALVOTRO.Commands
             }
             catch (Exception)
             {
-                // An exception from the form or the dialog ends in a rollback and Failed.
-                trans.RollBack();
+                // An exception from the form or the dialog ends in Failed, with a rollback once the
+                // transaction has been started.
+                if (trans.HasStarted()) { trans.RollBack(); }
             }
             trans.Dispose();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CALVOTRO.Utils;
 
@@ -20,12 +21,9 @@ namespace CALVOTRO.Forms
             this._sBasketFilledURL = oBimProperties.GetBasketFilledURL();
 
             // Dezelfde plaatshouders als in GetBasket: %1 gebruikersnaam, %2 klantnummer,
-            // %3 wachtwoord en %4 de referentie van het mandje.
-            string sURL = oBimProperties.GetBasketURL();
-            sURL = sURL.Replace("%2", UserCredentials.sGetKlantnummer());
-            sURL = sURL.Replace("%1", UserCredentials.sGetGebruikersnaam());
-            sURL = sURL.Replace("%3", UserCredentials.sGetWachtwoord());
-            sURL = sURL.Replace("%4", sBasketReference);
+            // %3 wachtwoord en %4 de referentie van het mandje, in een keer en gecodeerd ingevuld.
+            string[] asWaarden = { UserCredentials.sGetGebruikersnaam(), UserCredentials.sGetKlantnummer(), UserCredentials.sGetWachtwoord(), sBasketReference };
+            string sURL = Regex.Replace(oBimProperties.GetBasketURL(), "%[1-4]", oMatch => Uri.EscapeDataString(asWaarden[oMatch.Value[1] - '1']));
             this.oWebBrowser.Navigate(sURL);
         }
 

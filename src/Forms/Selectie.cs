@@ -198,7 +198,7 @@ namespace CALVOTRO.Forms
               // If the family's type cannot be read, the inner catch falls back to the name of the
               // element's own type.
               ElementId id = family.GetTypeId();
-              sFamilyType = oRvtDoc.GetElement(id)?.Name;
+              sFamilyType = oRvtDoc.GetElement(id).Name;
             }
             catch
             {

@@ -37,8 +37,8 @@ namespace CALVOTRO.Revit
             SaveBestellijst(bestellijst, filePath);
 
             // The file has to be written before this line, because Excel receives its path as the
-            // argument.
-            Process.Start("excel.exe", filePath);
+            // argument, quoted so that a path with spaces stays one argument.
+            Process.Start("excel.exe", "\"" + filePath + "\"");
 
             return true;
         }

@@ -175,7 +175,7 @@ namespace CALVOTRO.Revit
                         {
 
                             TUParameter param = new TUParameter() { sParamName = sRvtParamName, sDatatype = sRvtTypeName, sParamValue = sTUValue };
-                            if (tuUnitValue == null) { param.sUnitValue = tuUnitValue; }
+                            if (tuUnitValue != null) { param.sUnitValue = tuUnitValue; }
 
 
                             ArtikelInformatie.AddParameter(param);
@@ -199,7 +199,7 @@ namespace CALVOTRO.Revit
                 }
 
                 string sVer = oWebService.sGetXMLValue(sTUArtNr, sGTINCode, "/TradeItemLine/Charge/ChargeTypeCode");
-                if (sVer != null && sVer.ToLower() != "AEO")
+                if (sVer != null && sVer.ToUpper() != "AEO")
                 {
                     ArtikelInformatie.AddParameter(new TUParameter() { sParamName = "TU_afvalbeheerbijdrage", sDatatype = "CURRENCY", sParamValue = "" });
                 }
@@ -414,7 +414,7 @@ namespace CALVOTRO.Revit
             if (_oParamWebserviceNode != null)
                 return _oParamWebserviceNode.ChildNodes;
             else
-                return null;
+                return new XmlDocument().ChildNodes;
         }
 
         public string sGetRvtParamNameGTIN(int iIdx)

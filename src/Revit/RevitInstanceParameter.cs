@@ -85,7 +85,7 @@ namespace CALVOTRO.Revit
             }
             else
             {
-                _sLastErrorMessage = "Element not found (" + _oRevitElement.Id + ")";
+                _sLastErrorMessage = "Element not found (" + _oRevitElement?.Id + ")";
                 return false;
             }
         }

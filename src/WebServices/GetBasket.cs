@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Security;
+using System.Text.RegularExpressions;
 using CALVOTRO.Utils;
 
 namespace CALVOTRO.WebServices {
@@ -33,10 +34,10 @@ namespace CALVOTRO.WebServices {
                 string sGebrNaam = UserCredentials.sGetGebruikersnaam( );
                 string sWwoord = UserCredentials.sGetWachtwoord( );
                 string sURL = _oBIMProperties.GetGetBasketURL( );
-                sURL = sURL.Replace( "%2" , sKlantNr );
-                sURL = sURL.Replace( "%1" , sGebrNaam );
-                sURL = sURL.Replace( "%3" , sWwoord );
-                sURL = sURL.Replace( "%4" , this._sBasketReference );
+                // %1 user name, %2 customer number, %3 password, %4 basket reference: in one pass and
+                // escaped, so that a reserved character or a "%3" in a value reaches the server as typed.
+                string[] asWaarden = { sGebrNaam , sKlantNr , sWwoord , this._sBasketReference };
+                sURL = Regex.Replace( sURL , "%[1-4]" , oMatch => Uri.EscapeDataString( asWaarden[oMatch.Value[1] - '1'] ) );
                 this._oResponse.Load( sURL );
                 this._sLastErrorMessage = "";
                 return true;

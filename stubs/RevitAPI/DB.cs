@@ -393,9 +393,11 @@ namespace Autodesk.Revit.DB
             return _eStatus;
         }
 
+        public bool HasStarted() { return _eStatus == TransactionStatus.Started; }
+
         public void Dispose()
         {
-            if (_eStatus == TransactionStatus.Started) { RollBack(); }
+            if (HasStarted()) { RollBack(); }
         }
 
         private void vCheckStarted()

@@ -29,15 +29,15 @@ namespace CALVOTRO.Tests
             string sFolder = Path.Combine(Path.GetTempPath(), "excel-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sFolder);
             File.WriteAllText(Path.Combine(sFolder, "excel.exe"), "#!/bin/sh\nprintf '%s' \"$1\" > \"" + sFolder + "/gegeven\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + sFolder + "/excel.exe").WaitForExit();
+            System.Diagnostics.Process.Start("chmod", "+x \"" + sFolder + "/excel.exe\"").WaitForExit();
             string sPath = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", sFolder + ":" + sPath);
             try { eResult = Revit.eRun(new Commands.BestellijstGenereren(), oUiApp); }
             finally { Environment.SetEnvironmentVariable("PATH", sPath); }
             for (int i = 0; i < 50 && !File.Exists(sFolder + "/gegeven"); i++) { System.Threading.Thread.Sleep(100); }
-            // Mono drops the backslash that the add-in puts before the file name when it passes the argument on.
+            // The temp folder has a space in its path (scripts/test.sh); the add-in puts a backslash before the file name.
             string sList = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "EVRALIO-bim")).GetFiles("*.csv").OrderBy(f => f.LastWriteTime).Last().FullName;
-            Assert.Equal(sList.Replace("/", ""), File.ReadAllText(sFolder + "/gegeven").Replace("/", "").Replace("\\", ""));
+            Assert.Equal(sList, File.ReadAllText(sFolder + "/gegeven").Replace("\\", "/"));
             return sList;
         }
 

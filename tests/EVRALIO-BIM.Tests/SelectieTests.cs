@@ -50,9 +50,10 @@ namespace CALVOTRO.Tests
             Revit.vLogIn();
             UIApplication oUiApp = Revit.oOpen(Revit.ExampleModel);
             Dictionary<string, string> oAfterArticles = null, oAfterPrices = null;
+            TUArtikelInformatie oSocketAfterArticles = null;
             Result eResult;
             using (var oDialogs = new Dialogs(oPressOnAllRows("oButArtGegevens"), d => d.bCloseMessage(),
-                d => { oAfterArticles = oRows(); return true; }, oPressOnAllRows("oButPrijsVoorraad"), d => d.bCloseMessage(),
+                d => { oAfterArticles = oRows(); oSocketAfterArticles = oUiApp.ActiveUIDocument.Document.GetElement(new ElementId(1)).GetEntity<TUArtikelInformatie>(); return true; }, oPressOnAllRows("oButPrijsVoorraad"), d => d.bCloseMessage(),
                 d => { oAfterPrices = oRows(); return true; }, oPress("oButVoltooien")))
             {
                 eResult = Revit.eRun(new Commands.Selectie(), oUiApp);
@@ -64,6 +65,8 @@ namespace CALVOTRO.Tests
             Assert.Equal("groen ", oAfterArticles["1"]);
             Assert.Equal("rood Error: " + LangResource.sGetText("Selectie_FoutGeenArtikel"), oAfterArticles["6"]);
             Assert.Equal("rood Error: " + LangResource.sGetText("Selectie_NogGeenTUOfGTIN"), oAfterArticles["7"]);
+            // Its charge type code is AEO: no waste-fee parameter.
+            Assert.DoesNotContain(oSocketAfterArticles.PrijsInformatie.parameters, p => p.sParamName == "TU_afvalbeheerbijdrage");
             Assert.Equal("groen ", oAfterPrices["3"]);
             Assert.Equal("rood Error: " + LangResource.sGetText("Selectie_FoutGeenArtikel"), oAfterPrices["6"]);
 
@@ -92,13 +95,14 @@ namespace CALVOTRO.Tests
         public void J5_UpdaterListsEveryElementWithACodeOnTheTabOfItsDiscipline()
         {
             Revit.vLogIn();
-            string[] asTabs = null, asRows = null;
+            string[] asTabs = null, asRows = null, asTypes = null;
             using (new Dialogs(d =>
             {
                 var oForm = Dialogs.oForm<Forms.Selectie>();
                 if (oForm == null) { return false; }
                 asTabs = Dialogs.oControl<TabControl>(oForm, "oTabPages").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
                 asRows = oRows().Keys.ToArray();
+                asTypes = Dialogs.oControl<DataGridView>(oForm, "oDGAll").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FamilyType"].Value.ToString()).ToArray();
                 Dialogs.vClick(oForm, "oButAnnuleren");
                 return true;
             }))
@@ -106,6 +110,7 @@ namespace CALVOTRO.Tests
                 Assert.Equal(Result.Failed, Revit.eRun(new Commands.Updater(), Revit.oOpen(Revit.ExampleModel)));
             }
             Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, asRows);
+            Assert.Equal(new[] { "Enkel", "Enkel", "Rond 125", "PVC 110", "PVC 110", "Wastafel 60" }, asTypes);
             Assert.Equal(new[] { "Alles (6)", "Elektra (2)", "Sanitair (3)", "Werktuigbouw (1)" }, asTabs);
         }
 
@@ -121,6 +126,20 @@ namespace CALVOTRO.Tests
                     Assert.Equal(new[] { LangResource.sGetText("Alg_NietIngelogd") }, oDialogs.Messages);
                 }
             }
+        }
+
+        [Fact]
+        public void SelectieAndUpdaterFailWhenTheDialogCannotBeMade()
+        {
+            Revit.vLogIn();
+            string sMapping = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RevitMapping.xml");
+            File.Move(sMapping, sMapping + ".weg");
+            try
+            {
+                Assert.Equal(Result.Failed, Revit.eRun(new Commands.Selectie(), Revit.oOpen(Revit.ExampleModel)));
+                Assert.Equal(Result.Failed, Revit.eRun(new Commands.Updater(), Revit.oOpen(Revit.ExampleModel)));
+            }
+            finally { File.Move(sMapping + ".weg", sMapping); }
         }
 
         [Fact]

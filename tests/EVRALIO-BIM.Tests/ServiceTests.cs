@@ -78,6 +78,10 @@ namespace CALVOTRO.Tests
             Assert.Equal("8711111000022", oBasket.sGetGTIN());
             Assert.Equal("1000022", oBasket.sGetTUArtNr());
             Assert.Equal("Ventilatierooster rond 125 mm, wit", oBasket.sGetSupplierDescription());
+
+            // A password with characters that are reserved in a URL.
+            UserCredentials.vSaveLoginCredentials("100400", "devries", "Zon&Zee+1");
+            Assert.True(new GetBasket("mandje42", oProperties()).bCallService());
         }
     }
 }
