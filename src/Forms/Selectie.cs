@@ -364,33 +364,33 @@ namespace CALVOTRO.Forms
       // Matches code 2 or 4, so mechanical equipment also appears here.
       DataView oDataView = new DataView(oDSRevitElements.Tables[0], "RVTCategory="+ CAT_MECHANICAL.ToString() + " OR RVTCategory=" + CAT_PLUMBING_MECHANICAL.ToString(), "", DataViewRowState.CurrentRows);
       //zoek naar oDGMechanical
-      DataGridView oElecDG = (DataGridView)oTabMechanical.Controls.Find("oDGMechanical", false)[0];
-      oElecDG.AutoGenerateColumns = false;
-      oElecDG.Columns["M_ElementID"].DataPropertyName = "ElementID";
-      oElecDG.Columns["M_GTINCode"].DataPropertyName = "GTINCode";
-      oElecDG.Columns["M_Familyname"].DataPropertyName = "Familyname";
-      oElecDG.Columns["M_FamilyType"].DataPropertyName = "FamilyType";
-      oElecDG.Columns["M_Size"].DataPropertyName = "RVTSize";
-      oElecDG.Columns["M_Angle"].DataPropertyName = "RVTAngle";
-      oElecDG.Columns["M_TUArtNr"].DataPropertyName = "TUArtNr";
-      oElecDG.Columns["M_TUOmschrijving"].DataPropertyName = "TUOmschrijving";
-      oElecDG.Columns["M_BTW"].DataPropertyName = "BTW";
-      oElecDG.Columns["M_VoorraadArt"].DataPropertyName = "VoorraadArt";
-      oElecDG.Columns["M_GTINCode"].HeaderText = LangResource.sGetText("Selectie_KolomGTINCode");
-      oElecDG.Columns["M_Familyname"].HeaderText = LangResource.sGetText("Selectie_KolomFamilyName");
-      oElecDG.Columns["M_FamilyType"].HeaderText = LangResource.sGetText("Selectie_KolomType");
-      oElecDG.Columns["M_Size"].HeaderText = LangResource.sGetText("Selectie_KolomSize");
-      oElecDG.Columns["M_Angle"].HeaderText = LangResource.sGetText("Selectie_KolomAngle");
-      oElecDG.Columns["M_TUArtNr"].HeaderText = LangResource.sGetText("Selectie_KolomTUArtNr");
-      oElecDG.Columns["M_TUOmschrijving"].HeaderText = LangResource.sGetText("Selectie_KolomTUOmschrijving");
-      oElecDG.Columns["M_BTW"].HeaderText = LangResource.sGetText("Selectie_KolomBTW");
-      oElecDG.Columns["M_VoorraadArt"].HeaderText = LangResource.sGetText("Selectie_KolomVoorraadArt");
+      DataGridView oMechDG = (DataGridView)oTabMechanical.Controls.Find("oDGMechanical", false)[0];
+      oMechDG.AutoGenerateColumns = false;
+      oMechDG.Columns["M_ElementID"].DataPropertyName = "ElementID";
+      oMechDG.Columns["M_GTINCode"].DataPropertyName = "GTINCode";
+      oMechDG.Columns["M_Familyname"].DataPropertyName = "Familyname";
+      oMechDG.Columns["M_FamilyType"].DataPropertyName = "FamilyType";
+      oMechDG.Columns["M_Size"].DataPropertyName = "RVTSize";
+      oMechDG.Columns["M_Angle"].DataPropertyName = "RVTAngle";
+      oMechDG.Columns["M_TUArtNr"].DataPropertyName = "TUArtNr";
+      oMechDG.Columns["M_TUOmschrijving"].DataPropertyName = "TUOmschrijving";
+      oMechDG.Columns["M_BTW"].DataPropertyName = "BTW";
+      oMechDG.Columns["M_VoorraadArt"].DataPropertyName = "VoorraadArt";
+      oMechDG.Columns["M_GTINCode"].HeaderText = LangResource.sGetText("Selectie_KolomGTINCode");
+      oMechDG.Columns["M_Familyname"].HeaderText = LangResource.sGetText("Selectie_KolomFamilyName");
+      oMechDG.Columns["M_FamilyType"].HeaderText = LangResource.sGetText("Selectie_KolomType");
+      oMechDG.Columns["M_Size"].HeaderText = LangResource.sGetText("Selectie_KolomSize");
+      oMechDG.Columns["M_Angle"].HeaderText = LangResource.sGetText("Selectie_KolomAngle");
+      oMechDG.Columns["M_TUArtNr"].HeaderText = LangResource.sGetText("Selectie_KolomTUArtNr");
+      oMechDG.Columns["M_TUOmschrijving"].HeaderText = LangResource.sGetText("Selectie_KolomTUOmschrijving");
+      oMechDG.Columns["M_BTW"].HeaderText = LangResource.sGetText("Selectie_KolomBTW");
+      oMechDG.Columns["M_VoorraadArt"].HeaderText = LangResource.sGetText("Selectie_KolomVoorraadArt");
 
-      oElecDG.DataSource = oDataView;
-      oTabMechanical.Text = oTabMechanical.Text + " (" + oElecDG.Rows.Count.ToString() + ")";
-      oElecDG.SelectionChanged += new System.EventHandler(DataGridView_SelectionChanged);
-      oElecDG.TopLeftHeaderCell.Value = LangResource.sGetText("Selectie_SelecteerAlles");
-      oElecDG.TopLeftHeaderCell.ToolTipText = LangResource.sGetText("Selectie_SelecteerAllesTooltip");
+      oMechDG.DataSource = oDataView;
+      oTabMechanical.Text = oTabMechanical.Text + " (" + oMechDG.Rows.Count.ToString() + ")";
+      oMechDG.SelectionChanged += new System.EventHandler(DataGridView_SelectionChanged);
+      oMechDG.TopLeftHeaderCell.Value = LangResource.sGetText("Selectie_SelecteerAlles");
+      oMechDG.TopLeftHeaderCell.ToolTipText = LangResource.sGetText("Selectie_SelecteerAllesTooltip");
     }
 
     private void vFillDGViewPlumbing()
@@ -398,33 +398,33 @@ namespace CALVOTRO.Forms
       // Matches code 3 or 4, so mechanical equipment also appears here.
       DataView oDataView = new DataView(oDSRevitElements.Tables[0], "RVTCategory=" + CAT_PLUMBING.ToString() + " OR RVTCategory=" + CAT_PLUMBING_MECHANICAL.ToString(), "", DataViewRowState.CurrentRows);
       //zoek naar oDGPlumbing
-      DataGridView oElecDG = (DataGridView)oTabPlumbing.Controls.Find("oDGPlumbing", false)[0];
-      oElecDG.AutoGenerateColumns = false;
-      oElecDG.Columns["P_ElementID"].DataPropertyName = "ElementID";
-      oElecDG.Columns["P_GTINCode"].DataPropertyName = "GTINCode";
-      oElecDG.Columns["P_Familyname"].DataPropertyName = "Familyname";
-      oElecDG.Columns["P_FamilyType"].DataPropertyName = "FamilyType";
-      oElecDG.Columns["P_Size"].DataPropertyName = "RVTSize";
-      oElecDG.Columns["P_Angle"].DataPropertyName = "RVTAngle";
-      oElecDG.Columns["P_TUArtNr"].DataPropertyName = "TUArtNr";
-      oElecDG.Columns["P_TUOmschrijving"].DataPropertyName = "TUOmschrijving";
-      oElecDG.Columns["P_BTW"].DataPropertyName = "BTW";
-      oElecDG.Columns["P_VoorraadArt"].DataPropertyName = "VoorraadArt";
-      oElecDG.Columns["P_GTINCode"].HeaderText = LangResource.sGetText("Selectie_KolomGTINCode");
-      oElecDG.Columns["P_Familyname"].HeaderText = LangResource.sGetText("Selectie_KolomFamilyName");
-      oElecDG.Columns["P_FamilyType"].HeaderText = LangResource.sGetText("Selectie_KolomType");
-      oElecDG.Columns["P_Size"].HeaderText = LangResource.sGetText("Selectie_KolomSize");
-      oElecDG.Columns["P_Angle"].HeaderText = LangResource.sGetText("Selectie_KolomAngle");
-      oElecDG.Columns["P_TUArtNr"].HeaderText = LangResource.sGetText("Selectie_KolomTUArtNr");
-      oElecDG.Columns["P_TUOmschrijving"].HeaderText = LangResource.sGetText("Selectie_KolomTUOmschrijving");
-      oElecDG.Columns["P_BTW"].HeaderText = LangResource.sGetText("Selectie_KolomBTW");
-      oElecDG.Columns["P_VoorraadArt"].HeaderText = LangResource.sGetText("Selectie_KolomVoorraadArt");
+      DataGridView oPlumbDG = (DataGridView)oTabPlumbing.Controls.Find("oDGPlumbing", false)[0];
+      oPlumbDG.AutoGenerateColumns = false;
+      oPlumbDG.Columns["P_ElementID"].DataPropertyName = "ElementID";
+      oPlumbDG.Columns["P_GTINCode"].DataPropertyName = "GTINCode";
+      oPlumbDG.Columns["P_Familyname"].DataPropertyName = "Familyname";
+      oPlumbDG.Columns["P_FamilyType"].DataPropertyName = "FamilyType";
+      oPlumbDG.Columns["P_Size"].DataPropertyName = "RVTSize";
+      oPlumbDG.Columns["P_Angle"].DataPropertyName = "RVTAngle";
+      oPlumbDG.Columns["P_TUArtNr"].DataPropertyName = "TUArtNr";
+      oPlumbDG.Columns["P_TUOmschrijving"].DataPropertyName = "TUOmschrijving";
+      oPlumbDG.Columns["P_BTW"].DataPropertyName = "BTW";
+      oPlumbDG.Columns["P_VoorraadArt"].DataPropertyName = "VoorraadArt";
+      oPlumbDG.Columns["P_GTINCode"].HeaderText = LangResource.sGetText("Selectie_KolomGTINCode");
+      oPlumbDG.Columns["P_Familyname"].HeaderText = LangResource.sGetText("Selectie_KolomFamilyName");
+      oPlumbDG.Columns["P_FamilyType"].HeaderText = LangResource.sGetText("Selectie_KolomType");
+      oPlumbDG.Columns["P_Size"].HeaderText = LangResource.sGetText("Selectie_KolomSize");
+      oPlumbDG.Columns["P_Angle"].HeaderText = LangResource.sGetText("Selectie_KolomAngle");
+      oPlumbDG.Columns["P_TUArtNr"].HeaderText = LangResource.sGetText("Selectie_KolomTUArtNr");
+      oPlumbDG.Columns["P_TUOmschrijving"].HeaderText = LangResource.sGetText("Selectie_KolomTUOmschrijving");
+      oPlumbDG.Columns["P_BTW"].HeaderText = LangResource.sGetText("Selectie_KolomBTW");
+      oPlumbDG.Columns["P_VoorraadArt"].HeaderText = LangResource.sGetText("Selectie_KolomVoorraadArt");
 
-      oElecDG.DataSource = oDataView;
-      oTabPlumbing.Text = oTabPlumbing.Text + " (" + oElecDG.Rows.Count.ToString() + ")";
-      oElecDG.SelectionChanged += new System.EventHandler(DataGridView_SelectionChanged);
-      oElecDG.TopLeftHeaderCell.Value = LangResource.sGetText("Selectie_SelecteerAlles");
-      oElecDG.TopLeftHeaderCell.ToolTipText = LangResource.sGetText("Selectie_SelecteerAllesTooltip");
+      oPlumbDG.DataSource = oDataView;
+      oTabPlumbing.Text = oTabPlumbing.Text + " (" + oPlumbDG.Rows.Count.ToString() + ")";
+      oPlumbDG.SelectionChanged += new System.EventHandler(DataGridView_SelectionChanged);
+      oPlumbDG.TopLeftHeaderCell.Value = LangResource.sGetText("Selectie_SelecteerAlles");
+      oPlumbDG.TopLeftHeaderCell.ToolTipText = LangResource.sGetText("Selectie_SelecteerAllesTooltip");
     }
 
     private string sGetGTINFromParameter(Element oElem, RevitController oRvtController)
@@ -662,10 +662,10 @@ namespace CALVOTRO.Forms
         {
           string sGTIN = oGetBasket.sGetGTIN();
           string sTUArtNr = oGetBasket.sGetTUArtNr();
-          string txtSupplierDescription = oGetBasket.sGetSupplierDescription();
+          string sSupplierDescription = oGetBasket.sGetSupplierDescription();
           // oSelRows was captured before the search dialog opened, so the lookup runs on the same
           // rows that received the basket codes.
-          vFillCodes(sGTIN, sTUArtNr, txtSupplierDescription);
+          vFillCodes(sGTIN, sTUArtNr, sSupplierDescription);
           //bij mislukking codes ophalen wordt objecten niet leeggemaakt, dan klop alsnog
           vGetArtikelGegevens(oSelRows);
         }
@@ -698,12 +698,12 @@ namespace CALVOTRO.Forms
     private void vGetArtikelGegevens(System.Windows.Forms.BaseCollection oDGVRows)
     {
       //convert BaseCollection to List<DataGridViewRow>
-      List<DataGridViewRow> vRowList = new List<DataGridViewRow>();
-      foreach (DataGridViewRow vRow in oDGVRows)
+      List<DataGridViewRow> oRowList = new List<DataGridViewRow>();
+      foreach (DataGridViewRow oRow in oDGVRows)
       {
-        vRowList.Add(vRow);
+        oRowList.Add(oRow);
       }
-      vGetArtikelGegevens(vRowList);
+      vGetArtikelGegevens(oRowList);
     }
 
     private void vGetArtikelGegevens(List<DataGridViewRow> oDGVRows)
@@ -713,7 +713,7 @@ namespace CALVOTRO.Forms
       //prog bar init
       int iTotalSteps = oDGVRows.Count;
       int iCurSteps = 1;
-      GetEtimProductService check = new GetEtimProductService(_oBIMProperties);
+      GetEtimProductService oEtimProductService = new GetEtimProductService(_oBIMProperties);
       foreach (DataGridViewRow row in oDGVRows)
       {
         //bepaal gegevens te benaderen.
@@ -723,11 +723,11 @@ namespace CALVOTRO.Forms
         if (sArtNr != "")
         {
           // When a row has both codes, the article number is sent and the GTIN is not.
-          check.vAddNr(sArtNr, 2);
+          oEtimProductService.vAddNr(sArtNr, GetEtimProductService.REQUEST_ON_TUARTNR);
         }
         else if (sGTIN != "")
         {
-          check.vAddNr(sGTIN, 1);
+          oEtimProductService.vAddNr(sGTIN, GetEtimProductService.REQUEST_ON_GTIN);
         }
         else
         {
@@ -735,11 +735,11 @@ namespace CALVOTRO.Forms
         }
       }
       //vang af indien er geen goede resultaten
-      if (check.GetNrOfRequestLines() > 0)
+      if (oEtimProductService.GetNrOfRequestLines() > 0)
       {
         // All rows go out in one request. The per-row loop below only applies the shared result to
         // each element.
-        if (check.bCallService())//no error in webservice
+        if (oEtimProductService.bCallService())//no error in webservice
         {
           // Tells the controller which service produced the result object passed to
           // bFillRevitParameters.
@@ -759,7 +759,7 @@ namespace CALVOTRO.Forms
             // Rows without either code were already marked red above and are left as they are.
             if (sArtNr != "" || sGTIN != "")
             {
-              if (_oRvtController.bFillRevitParameters(sElementID, sArtNr, sGTIN, check))
+              if (_oRvtController.bFillRevitParameters(sElementID, sArtNr, sGTIN, oEtimProductService))
               {
                 // ElementID holds the element id as text, so it is parsed back into an integer id.
                 vUpdateDataInRow(row, new ElementId(int.Parse(sElementID)));
@@ -779,7 +779,7 @@ namespace CALVOTRO.Forms
         }
         else
         {
-          vMarkSelectedRows(COLOR_ERROR, "Error: " + check.sGetLastErrorMessage());
+          vMarkSelectedRows(COLOR_ERROR, "Error: " + oEtimProductService.sGetLastErrorMessage());
         }
       }
       // Cleared on every path, including when no row had a code and no request was made.
@@ -803,8 +803,8 @@ namespace CALVOTRO.Forms
       // The price service is only fed article numbers. Rows that have only a GTIN are collected
       // here, resolved to an article number through vGetArtikelGegevens, and then added to the
       // request.
-      List<DataGridViewRow> vTempList = new List<DataGridViewRow>();
-      GetStockAndPriceForItem check = new GetStockAndPriceForItem(_oBIMProperties);
+      List<DataGridViewRow> oTempList = new List<DataGridViewRow>();
+      GetStockAndPriceForItem oStockAndPriceService = new GetStockAndPriceForItem(_oBIMProperties);
       //eerst bepalen alle artnrs bekend, webservice callen en vervolgens bepalen alle gtins bekend, webservice 1 gebruikt 1 request...
       foreach (DataGridViewRow row in oSelRows)
       {
@@ -813,30 +813,30 @@ namespace CALVOTRO.Forms
         sGTIN = row.Cells[sColPrefix + "GTINCode"].Value.ToString();
         if (sArtNr != "")
         {
-          check.vAddNr(sArtNr, 1, 2);//webservice stockandpriceservice gebruikt TUNr, GTIN.  getinputtypeExactMerge supplier only...
+          oStockAndPriceService.vAddNr(sArtNr, 1, GetStockAndPriceForItem.REQUEST_ON_TUARTNR);//webservice stockandpriceservice gebruikt TUNr, GTIN.  getinputtypeExactMerge supplier only...
         }
         else if (sGTIN != "") //bij lege artnr en wel gtingetallen moeten eerste de artnrs ff aangevuld worden
         {
-          vTempList.Add(row);
+          oTempList.Add(row);
         }
         else
         {
           vMarkRow(row, COLOR_ERROR, "Error: " + LangResource.sGetText("Selectie_NogGeenTUOfGTIN"));
         }
       }
-      if (vTempList.Count > 0)
+      if (oTempList.Count > 0)
       {
         //even artnrs ophalen
-        vGetArtikelGegevens(vTempList);
+        vGetArtikelGegevens(oTempList);
         //Even door de lijst gaan om de nieuwe tunrs te onthouden.
-        foreach (DataGridViewRow row in vTempList)
+        foreach (DataGridViewRow row in oTempList)
         {
           // The cell is read again because vGetArtikelGegevens may have filled in the article
           // number.
           sArtNr = row.Cells[sColPrefix + "TUArtNr"].Value.ToString();
           if (sArtNr != "")
           {
-            check.vAddNr(sArtNr, 1, 2);//webservice stockandpriceservice gebruikt TUNr, GTIN.  getinputtypeExactMerge supplier only...
+            oStockAndPriceService.vAddNr(sArtNr, 1, GetStockAndPriceForItem.REQUEST_ON_TUARTNR);//webservice stockandpriceservice gebruikt TUNr, GTIN.  getinputtypeExactMerge supplier only...
           }
           else
           {
@@ -846,9 +846,9 @@ namespace CALVOTRO.Forms
           }
         }
       }
-      if (check.iGetNrOfRequestLines() > 0)
+      if (oStockAndPriceService.iGetNrOfRequestLines() > 0)
       {
-        if(check.bCallService())//no error in webservice
+        if(oStockAndPriceService.bCallService())//no error in webservice
         {
           _oRvtController.vSetWebservice("GetStockAndPriceForItem");
           // SelectedRows builds a new collection on each call, so oSelRows still holds every row
@@ -866,7 +866,7 @@ namespace CALVOTRO.Forms
             sGTIN = row.Cells[sColPrefix + "GTINCode"].Value.ToString();
             if (sArtNr != "" || sGTIN != "")
             {
-              if (_oRvtController.bFillRevitParameters(sElementID, sArtNr, sGTIN, check))
+              if (_oRvtController.bFillRevitParameters(sElementID, sArtNr, sGTIN, oStockAndPriceService))
               {
                 // overeenkomstige rij zoeken
                 vUpdateDataInRow(row, new ElementId(int.Parse(sElementID)));
@@ -887,7 +887,7 @@ namespace CALVOTRO.Forms
         }
         else
         {
-          vMarkSelectedRows(COLOR_ERROR, "Error: " + check.sGetLastErrorMessage());
+          vMarkSelectedRows(COLOR_ERROR, "Error: " + oStockAndPriceService.sGetLastErrorMessage());
         }
       }
       oLabelStatus.Text = "";
