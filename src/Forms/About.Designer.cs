@@ -89,7 +89,7 @@ namespace CALVOTRO.Forms
             oLinkDownload.TabStop = true;
             oLinkDownload.Text = "Download in de shop";
             oLinkDownload.Visible = false;
-            oLinkDownload.LinkClicked += OLinkDownload_LinkClicked;
+            oLinkDownload.LinkClicked += oLinkDownload_LinkClicked;
             // 
             // oTxtVersieControle
             // 
@@ -169,7 +169,7 @@ namespace CALVOTRO.Forms
             oButNaarTUBIMdiensten.Text = "Naar EVRALIO BIMdiensten";
             oButNaarTUBIMdiensten.TextImageRelation = TextImageRelation.TextBeforeImage;
             oButNaarTUBIMdiensten.UseVisualStyleBackColor = false;
-            oButNaarTUBIMdiensten.Click += OButNaarTUBIMdiensten_Click;
+            oButNaarTUBIMdiensten.Click += oButNaarTUBIMdiensten_Click;
             // 
             // pictureBox1
             // 

@@ -14,11 +14,11 @@ namespace CALVOTRO.Forms
         public About(Autodesk.Revit.ApplicationServices.Application oApp)
         {
             InitializeComponent();
-            oLabAssemblyName.Text = SAssemblyProduct;
+            oLabAssemblyName.Text = sAssemblyProduct;
 
             // Labels ophalen uit resources obv taalinstelling
-            oLabVersion.Text = string.Format("Versie {0}", SAssemblyVersion);
-            oLabCopyright.Text = SAssemblyCopyright;
+            oLabVersion.Text = string.Format("Versie {0}", sAssemblyVersion);
+            oLabCopyright.Text = sAssemblyCopyright;
             oLinkDownload.Text = LangResource.sGetText("Over_LinkDownload");
             oLabTitle.Text = LangResource.sGetText("Over_Titel");
             oLabDisclaimer.Text = LangResource.sGetText("Over_TitelDisclaimer");
@@ -26,7 +26,7 @@ namespace CALVOTRO.Forms
             Text = LangResource.sGetText("Over_SchermTitel");
             var stDisclaimer = LangResource.sGetText("Over_DisclaimerTekst");
             // If creating BimProperties throws, _oBimProp stays null, the placeholder is removed
-            // and the services button is hidden. VCheckLatest and the click handlers test for that
+            // and the services button is hidden. vCheckLatest and the click handlers test for that
             // null.
             try
             {
@@ -52,25 +52,25 @@ namespace CALVOTRO.Forms
             
             oTxtDisclaimer.Text = stDisclaimer;
 
-            VAddTitleLine();
-            VCheckLatest();
-            oButNaarTUBIMdiensten.MouseHover += OButNaarTUBIMdiensten_MouseHover;
-            oButNaarTUBIMdiensten.MouseLeave += OButNaarTUBIMdiensten_MouseLeave;
-            oTxtDisclaimer.LinkClicked+= OTxtDisclaimer_LinkClicked;
+            vAddTitleLine();
+            vCheckLatest();
+            oButNaarTUBIMdiensten.MouseHover += oButNaarTUBIMdiensten_MouseHover;
+            oButNaarTUBIMdiensten.MouseLeave += oButNaarTUBIMdiensten_MouseLeave;
+            oTxtDisclaimer.LinkClicked+= oTxtDisclaimer_LinkClicked;
         }
 
-        private void OButNaarTUBIMdiensten_MouseLeave(object sender, EventArgs e)
+        private void oButNaarTUBIMdiensten_MouseLeave(object sender, EventArgs e)
         {
             // This restores the designer's default image after the hover image was set.
             oButNaarTUBIMdiensten.BackgroundImage = Resources._00_green;
         }
 
-        private void OButNaarTUBIMdiensten_MouseHover(object sender, EventArgs e)
+        private void oButNaarTUBIMdiensten_MouseHover(object sender, EventArgs e)
         {
             oButNaarTUBIMdiensten.BackgroundImage = Resources._01_green;
         }
 
-        private void VAddTitleLine()
+        private void vAddTitleLine()
         {
             var oPen = new Pen(Color.Red);
             var oGr = CreateGraphics();
@@ -79,7 +79,7 @@ namespace CALVOTRO.Forms
             oGr.Dispose();
         }
 
-        private void VCheckLatest()
+        private void vCheckLatest()
         {
             if (_oBimProp != null && !_oBimProp.IsLatestVersion())
             {
@@ -97,7 +97,7 @@ namespace CALVOTRO.Forms
 
         #region Assembly Attribute Accessors
 
-        private string SAssemblyVersion
+        private string sAssemblyVersion
         {
             get
             {
@@ -115,7 +115,7 @@ namespace CALVOTRO.Forms
 
         }
 
-        private string SAssemblyProduct
+        private string sAssemblyProduct
         {
             get
             {
@@ -128,7 +128,7 @@ namespace CALVOTRO.Forms
                 return ((System.Reflection.AssemblyProductAttribute)oAttributes[0]).Product;
             }
         }
-        private string SAssemblyCopyright
+        private string sAssemblyCopyright
         {
             get
             {
@@ -142,7 +142,7 @@ namespace CALVOTRO.Forms
         }
         #endregion Assembly Attribute Accessors
 
-        private void OLinkDownload_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void oLinkDownload_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (_oBimProp != null)
             {
@@ -156,7 +156,7 @@ namespace CALVOTRO.Forms
             }
         }
 
-        private void OButNaarTUBIMdiensten_Click(object sender, EventArgs e)
+        private void oButNaarTUBIMdiensten_Click(object sender, EventArgs e)
         {
             if (_oBimProp != null)
             {
@@ -168,7 +168,7 @@ namespace CALVOTRO.Forms
             }
         }
 
-        private void OTxtDisclaimer_LinkClicked(object sender, LinkClickedEventArgs e)
+        private void oTxtDisclaimer_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             // LinkText is the text the RichTextBox recognised as a link, such as the URL inserted
             // in the constructor.
