@@ -143,25 +143,25 @@ namespace CALVOTRO
             // The cast holds because AddItem was given PulldownButtonData.
             PulldownButton oMenuButton = (PulldownButton)panelTU.AddItem(oPlDataMenu);
 
-            PushButton buttonSelection = (PushButton)oMenuButton.AddPushButton(oButtonDataSelection);
+            PushButton buttonSelection = oMenuButton.AddPushButton(oButtonDataSelection);
             // Selection, article information, order list and updater depend on a stored login.
             // Login and About stay enabled so a user without credentials can still log in.
             buttonSelection.Enabled = bLoggedIn;
 
-            PushButton buttonArtikelInformatie = (PushButton)oMenuButton.AddPushButton(oButtonDataArtikelInformatie);
+            PushButton buttonArtikelInformatie = oMenuButton.AddPushButton(oButtonDataArtikelInformatie);
             buttonArtikelInformatie.Enabled = bLoggedIn;
 
-            PushButton buttonLBestellistGenereren = (PushButton)oMenuButton.AddPushButton(oButtonDataBestellijstGenereren);
-            buttonLBestellistGenereren.Enabled = bLoggedIn;
+            PushButton buttonBestellijstGenereren = oMenuButton.AddPushButton(oButtonDataBestellijstGenereren);
+            buttonBestellijstGenereren.Enabled = bLoggedIn;
 
             oMenuButton.AddSeparator();
 
-            PushButton buttonUpdater = (PushButton)oMenuButton.AddPushButton(oButtonDataUpdater);
+            PushButton buttonUpdater = oMenuButton.AddPushButton(oButtonDataUpdater);
             buttonUpdater.Enabled = bLoggedIn;
             oMenuButton.AddSeparator();
-            PushButton buttonLogin = (PushButton)oMenuButton.AddPushButton(oButtonDataLogin);
+            oMenuButton.AddPushButton(oButtonDataLogin);
             oMenuButton.AddSeparator();
-            PushButton buttonAbout = (PushButton)oMenuButton.AddPushButton(buttonDataAbout);
+            oMenuButton.AddPushButton(buttonDataAbout);
         }//Create
 
         /// <summary>

@@ -27,10 +27,10 @@ namespace CALVOTRO.Commands
             {
                 try
                 {
-                    CALVOTRO.Forms.About gd = new CALVOTRO.Forms.About(UiApp.Application);
+                    CALVOTRO.Forms.About oAboutForm = new CALVOTRO.Forms.About(UiApp.Application);
 
                     trans.Start("CALVOTRO.Over");
-                    var oResult = gd.ShowDialog();
+                    var oResult = oAboutForm.ShowDialog();
 
                     switch (oResult)
                     {

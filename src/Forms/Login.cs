@@ -123,8 +123,8 @@ namespace CALVOTRO.Forms
         {
             // BimProperties is built from the Revit Application on each click, so every click
             // reads its current values.
-            Utils.BimProperties m_BimProperties = new Utils.BimProperties((this._oApp.Application));
-            string sUrl = m_BimProperties.GetTUWachtwoordVergetenURL();
+            Utils.BimProperties oBimProperties = new Utils.BimProperties(this._oApp.Application);
+            string sUrl = oBimProperties.GetTUWachtwoordVergetenURL();
             // An empty URL opens nothing. Any other value goes to Process.Start, which on .NET
             // Framework uses the shell, so a web address opens in the default browser.
             if (sUrl != "")
@@ -133,16 +133,16 @@ namespace CALVOTRO.Forms
 
         private void oButUwVoordelen_Click(object oSender, System.EventArgs oEvent)
         {
-            Utils.BimProperties m_BimProperties = new Utils.BimProperties((this._oApp.Application));
-            string sUrl = m_BimProperties.GetTUVoordelenURL();
+            Utils.BimProperties oBimProperties = new Utils.BimProperties(this._oApp.Application);
+            string sUrl = oBimProperties.GetTUVoordelenURL();
             if (sUrl != "")
                 System.Diagnostics.Process.Start(sUrl);
         }
 
         private void oButKlantWorden_Click(object oSender, System.EventArgs oEvent)
         {
-            Utils.BimProperties m_BimProperties = new Utils.BimProperties((this._oApp.Application));
-            string sUrl = m_BimProperties.GetCalvoTroKlantwordenURL();
+            Utils.BimProperties oBimProperties = new Utils.BimProperties(this._oApp.Application);
+            string sUrl = oBimProperties.GetCalvoTroKlantwordenURL();
             if (sUrl != "")
                 System.Diagnostics.Process.Start(sUrl);
         }
@@ -183,28 +183,28 @@ namespace CALVOTRO.Forms
         private void vSetStateMenuItems(bool bActive)
         {
 
-            foreach (Autodesk.Revit.UI.RibbonPanel m_RibbonPanel in this._oApp.GetRibbonPanels())
+            foreach (Autodesk.Revit.UI.RibbonPanel oRibbonPanel in this._oApp.GetRibbonPanels())
             {
-                if (m_RibbonPanel.Name == "387C1B8F-295F-4E77-8991-2843E90EC2DB")
+                if (oRibbonPanel.Name == "387C1B8F-295F-4E77-8991-2843E90EC2DB")
                 {
-                    foreach (Autodesk.Revit.UI.RibbonItem m_RibbonItem in m_RibbonPanel.GetItems())
+                    foreach (Autodesk.Revit.UI.RibbonItem oRibbonItem in oRibbonPanel.GetItems())
                     {
-                        if (m_RibbonItem.Name == "TUDropdown")
+                        if (oRibbonItem.Name == "TUDropdown")
                         {
                             // TUDropdown must be a PulldownButton that holds only PushButtons, or
                             // the casts here throw InvalidCastException.
-                            foreach (Autodesk.Revit.UI.PushButton m_RibbonButton in ((Autodesk.Revit.UI.PulldownButton)m_RibbonItem).GetItems())
+                            foreach (Autodesk.Revit.UI.PushButton oRibbonButton in ((Autodesk.Revit.UI.PulldownButton)oRibbonItem).GetItems())
                             {
-                                if (m_RibbonButton.Name == "DALDANEXButSelectie" || m_RibbonButton.Name == "DALDANEXButUpdater")
+                                if (oRibbonButton.Name == "DALDANEXButSelectie" || oRibbonButton.Name == "DALDANEXButUpdater")
                                 {
-                                    m_RibbonButton.Enabled = bActive;
+                                    oRibbonButton.Enabled = bActive;
                                 }
-                            };
+                            }
                             // Only the first pulldown named TUDropdown is handled; later items
                             // with the same name are skipped.
                             break;
                         }
-                    };
+                    }
                     // Only the first panel with that name is handled.
                     break;
                 }
@@ -218,12 +218,12 @@ namespace CALVOTRO.Forms
             string sKlantnummer = this.oTxtKlantnummer.Text;
             string sGebruikersnaam = this.oTxtGebruikersnaam.Text;
             string sWachtwoord = this.oTxtWachtwoord.Text;
-            Utils.BimProperties m_BimProperties = new Utils.BimProperties((this._oApp.Application));
+            Utils.BimProperties oBimProperties = new Utils.BimProperties(this._oApp.Application);
 
 
             // An empty result means the credentials were accepted. Any other text is the message
             // shown to the user.
-            string sResultLogin = Utils.UserCredentials.sCredentialsOk(sKlantnummer, sGebruikersnaam, sWachtwoord, m_BimProperties);
+            string sResultLogin = Utils.UserCredentials.sCredentialsOk(sKlantnummer, sGebruikersnaam, sWachtwoord, oBimProperties);
 
             if (sResultLogin == "")
             {
@@ -270,7 +270,7 @@ namespace CALVOTRO.Forms
         /// <summary> Required method for Designer support - do not modify the contents of this method with the code editor.</summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Login)); ;
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Login));
             this.oButLogoutTest = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();

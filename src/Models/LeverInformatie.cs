@@ -40,7 +40,7 @@ namespace CALVOTRO.Models
             {
                 return LangResource.sGetText("ArtikelInfo_Error_GeenPrijsInfo");
             }
-            return LangResource.sGetText("ArtikelInfo_Error_GeenArtikelInfo"); ;
+            return LangResource.sGetText("ArtikelInfo_Error_GeenArtikelInfo");
         }
     }
 }
