@@ -28,7 +28,7 @@ namespace CALVOTRO.Tests
         }
 
         [Fact]
-        public void J3_AboutShowsProductVersionCopyrightAndDisclaimerWithItsLink()
+        public void AboutShowsProductVersionCopyrightAndDisclaimerWithItsLink()
         {
             string[] asShown = asShowAbout("2024");
             Assert.Equal("EVRALIO-BIM", asShown[0]);
@@ -40,7 +40,7 @@ namespace CALVOTRO.Tests
         }
 
         [Fact]
-        public void J3_AboutShowsNoticeAndDownloadLinkWhenTheServiceReportsANewerVersion()
+        public void AboutShowsNoticeAndDownloadLinkWhenTheServiceReportsANewerVersion()
         {
             string[] asShown = asShowAbout("2023");
             Assert.Equal("Er is een nieuwe versie beschikbaar: 2.5.0.", asShown[4]);

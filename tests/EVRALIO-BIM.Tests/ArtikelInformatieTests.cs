@@ -35,7 +35,7 @@ namespace CALVOTRO.Tests
         }
 
         [Fact]
-        public void J6_ShowsTheStoredDataOfTheOneSelectedElement()
+        public void ShowsTheStoredDataOfTheOneSelectedElement()
         {
             Revit.vLogIn();
             UIApplication oUiApp = Revit.oOpen(Model);

@@ -42,7 +42,7 @@ namespace CALVOTRO.Tests
         }
 
         [Fact]
-        public void J7_CreatesTheScheduleAndTheOrderListAndOpensItInExcel()
+        public void CreatesTheScheduleAndTheOrderListAndOpensItInExcel()
         {
             Revit.vLogIn();
             UIApplication oUiApp = Revit.oOpen("<model>" + sElement(1, "OST_ElectricalFixtures", "1000015", "Wandcontactdoos", "", null)

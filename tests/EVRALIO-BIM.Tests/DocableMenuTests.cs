@@ -8,7 +8,7 @@ namespace CALVOTRO.Tests
     public class DocableMenuTests
     {
         [Fact]
-        public void J8_MenuHasOneGroupWithEveryCommandAndItsText()
+        public void MenuHasOneGroupWithEveryCommandAndItsText()
         {
             var oMenu = new DocableAppLauncher().CreateDocableAplicationMenus(new UIApplication(new Autodesk.Revit.ApplicationServices.Application("2024")));
 

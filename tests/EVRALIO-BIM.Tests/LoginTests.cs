@@ -24,7 +24,7 @@ namespace CALVOTRO.Tests
         }
 
         [Fact]
-        public void J2_LogInStoresCredentialsPrefillsNextLoginAndLogOutClears()
+        public void LogInStoresCredentialsPrefillsNextLoginAndLogOutClears()
         {
             UserCredentials.vClearLoginCredentials();
             var oUiApp = Revit.oOpen(EmptyModel);
@@ -65,7 +65,7 @@ namespace CALVOTRO.Tests
         [Theory]
         [InlineData("100200", "jansen", "fout", "Login_FoutieveGegevens")]
         [InlineData("", "jansen", "Voorbeeld1", "Login_GeenKlantNr")]
-        public void J2_RefusedLoginShowsItsMessageAndStoresNothing(string sKlantNr, string sGebruiker, string sWachtwoord, string sMessageKey)
+        public void RefusedLoginShowsItsMessageAndStoresNothing(string sKlantNr, string sGebruiker, string sWachtwoord, string sMessageKey)
         {
             UserCredentials.vClearLoginCredentials();
             using (var oDialogs = oLogInWith(sKlantNr, sGebruiker, sWachtwoord))

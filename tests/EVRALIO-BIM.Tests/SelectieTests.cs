@@ -45,7 +45,7 @@ namespace CALVOTRO.Tests
         private static string sValue(Document oDoc, int iId, string sName) { return oDoc.GetElement(new ElementId(iId)).LookupParameter(sName)?.AsString(); }
 
         [Fact]
-        public void J4_SelectieLinksArticleDataPriceAndStockAndVoltooienKeepsIt()
+        public void SelectieLinksArticleDataPriceAndStockAndVoltooienKeepsIt()
         {
             Revit.vLogIn();
             UIApplication oUiApp = Revit.oOpen(Revit.ExampleModel);
@@ -92,7 +92,7 @@ namespace CALVOTRO.Tests
         }
     
         [Fact]
-        public void J5_UpdaterListsEveryElementWithACodeOnTheTabOfItsDiscipline()
+        public void UpdaterListsEveryElementWithACodeOnTheTabOfItsDiscipline()
         {
             Revit.vLogIn();
             string[] asTabs = null, asRows = null, asTypes = null;
